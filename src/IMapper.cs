@@ -1,0 +1,6 @@
+namespace Lantenix.Common.Mapper;
+
+public interface IMapper
+{
+    T Map<T>(object source);
+}
