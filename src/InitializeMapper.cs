@@ -24,7 +24,7 @@ namespace Lantenix.Common.Mapper.Bootstrapper
             ioc.__.Register<IMapper>().WithStrategy(CreateMapper);
         }
 
-        private NonNullable._<IMapper> CreateMapper(NonNullable._<IIocContainer> arg)
+        private NonNullable._<IMapper> CreateMapper(NonNullable._<IIocContainer> ioc)
         {
             return ((IMapper)new AutoMapperAdapter(new MapperConfiguration(configuration =>
             {
